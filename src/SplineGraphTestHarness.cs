@@ -54,9 +54,12 @@ namespace CognitiveControls.TestHarness
 			this.splineGraphControl1.PrimaryAxisHeader = primaryAxisLabel;
 			this.splineGraphControl1.SecondaryAxisHeader = secondaryAxisLabel;
 
-			this.txtMinimum.Text = this.splineGraphControl1.PrimaryAxisMinimum.ToString();
-			this.txtMaximum.Text = this.splineGraphControl1.PrimaryAxisMaximum.ToString();
-			this.txtStep.Text = this.splineGraphControl1.MeasureStep.ToString();
+			this.txtMinimum.Text = this.splineGraphControl1.PrimaryAxisMinimum?.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			this.txtMaximum.Text = this.splineGraphControl1.PrimaryAxisMaximum?.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			this.txtStep.Text = this.splineGraphControl1.MeasureStep?.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			this.minimumValue = this.splineGraphControl1.PrimaryAxisMinimum ?? 0;
+			this.maximumValue = this.splineGraphControl1.PrimaryAxisMaximum ?? 0;
+			this.stepValue = this.splineGraphControl1.MeasureStep ?? 0;
 		}
 
 		private VeldeZo.Components.CognitiveControls.Model.DataPointCollection CreateDataPointCollection(string[][] dataSet, int measureIndex, int propertyIndex)
@@ -72,8 +75,8 @@ namespace CognitiveControls.TestHarness
 				// cell.
 				try
 				{
-					var measureValue = Convert.ToDouble(row[measureIndex]);
-					var propertyValue = Convert.ToDouble(row[propertyIndex]);
+					var measureValue = Convert.ToDouble(row[measureIndex], System.Globalization.CultureInfo.InvariantCulture);
+					var propertyValue = Convert.ToDouble(row[propertyIndex], System.Globalization.CultureInfo.InvariantCulture);
 
 					collection.Add(new VeldeZo.Components.CognitiveControls.Model.DataPoint() {
 						MeasureValue = measureValue,
@@ -148,7 +151,7 @@ namespace CognitiveControls.TestHarness
 			// header. Columns 0 and 1 are always read as the map X and Y, whatever measure is
 			// selected.
 			var mapData = dataSet.SkipWhile(row => row[0] == "X")
-								 .Select(row => new Point(Convert.ToDouble(row[0]), Convert.ToDouble(row[1])))
+								 .Select(row => new Point(Convert.ToDouble(row[0], System.Globalization.CultureInfo.InvariantCulture), Convert.ToDouble(row[1], System.Globalization.CultureInfo.InvariantCulture)))
 								 .Distinct()
 								 .ToList();
 
@@ -193,9 +196,8 @@ namespace CognitiveControls.TestHarness
 		}
 
 		/// <summary>
-		/// Wired to Leave, not TextChanged. Bad input puts back the last good value in the box, but
-		/// the graph still gets null for that edit. The map axis is only updated when the measure
-		/// column is X or Y.
+		/// Wired to Leave, not TextChanged. Bad input puts back the last good value in the box and
+		/// applies it again. The map axis is only updated when the measure column is X or Y.
 		/// </summary>
 		private void txtMinimum_TextChanged(object sender, EventArgs e)
 		{
@@ -206,7 +208,8 @@ namespace CognitiveControls.TestHarness
 			}
 			else
 			{
-				txtMinimum.Text = this.minimumValue.ToString();
+				txtMinimum.Text = this.minimumValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				number = this.minimumValue;
 			}
 
 			this.splineGraphControl1.PrimaryAxisMinimum = number;
@@ -226,7 +229,7 @@ namespace CognitiveControls.TestHarness
 
 		/// <summary>
 		/// Same rules as the minimum handler: bad input restores the last good value in the box and
-		/// passes null to the graph.
+		/// on the graph.
 		/// </summary>
 		private void txtMaximum_TextChanged(object sender, EventArgs e)
 		{
@@ -237,7 +240,8 @@ namespace CognitiveControls.TestHarness
 			}
 			else
 			{
-				txtMaximum.Text = this.maximumValue.ToString();
+				txtMaximum.Text = this.maximumValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				number = this.maximumValue;
 			}
 
 			this.splineGraphControl1.PrimaryAxisMaximum = number;
@@ -256,7 +260,7 @@ namespace CognitiveControls.TestHarness
 		}
 
 		/// <summary>
-		/// Bad input restores the last good step in the box, but MeasureStep is still set to null.
+		/// Bad input restores the last good step in the box and in MeasureStep.
 		/// </summary>
 		private void txtStep_TextChanged(object sender, EventArgs e)
 		{
@@ -267,7 +271,8 @@ namespace CognitiveControls.TestHarness
 			}
 			else
 			{
-				txtStep.Text = this.stepValue.ToString();
+				txtStep.Text = this.stepValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				number = this.stepValue;
 			}
 
 			this.splineGraphControl1.MeasureStep = number;
