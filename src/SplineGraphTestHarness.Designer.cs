@@ -154,7 +154,7 @@ namespace CognitiveControls.TestHarness
 			this.txtMaximum.Name = "txtMaximum";
 			this.txtMaximum.Size = new System.Drawing.Size(100, 20);
 			this.txtMaximum.TabIndex = 2;
-			this.txtMaximum.Leave += new System.EventHandler(this.txtMaximum_TextChanged);
+			this.txtMaximum.Leave += new System.EventHandler(this.txtMaximum_Leave);
 			// 
 			// txtMinimum
 			// 
@@ -162,7 +162,7 @@ namespace CognitiveControls.TestHarness
 			this.txtMinimum.Name = "txtMinimum";
 			this.txtMinimum.Size = new System.Drawing.Size(100, 20);
 			this.txtMinimum.TabIndex = 1;
-			this.txtMinimum.Leave += new System.EventHandler(this.txtMinimum_TextChanged);
+			this.txtMinimum.Leave += new System.EventHandler(this.txtMinimum_Leave);
 			// 
 			// txtStep
 			// 
@@ -170,7 +170,7 @@ namespace CognitiveControls.TestHarness
 			this.txtStep.Name = "txtStep";
 			this.txtStep.Size = new System.Drawing.Size(100, 20);
 			this.txtStep.TabIndex = 3;
-			this.txtStep.Leave += new System.EventHandler(this.txtStep_TextChanged);
+			this.txtStep.Leave += new System.EventHandler(this.txtStep_Leave);
 			// 
 			// panelDataControls
 			// 

@@ -196,10 +196,10 @@ namespace CognitiveControls.TestHarness
 		}
 
 		/// <summary>
-		/// Wired to Leave, not TextChanged. Bad input puts back the last good value in the box and
-		/// applies it again. The map axis is only updated when the measure column is X or Y.
+		/// Bad input puts back the last good value in the box and applies it again. The map axis is
+		/// only updated when the measure column is X or Y.
 		/// </summary>
-		private void txtMinimum_TextChanged(object sender, EventArgs e)
+		private void txtMinimum_Leave(object sender, EventArgs e)
 		{
 			var number = ParseNumber(this.txtMinimum.Text);
 			if (number != null)
@@ -231,7 +231,7 @@ namespace CognitiveControls.TestHarness
 		/// Same rules as the minimum handler: bad input restores the last good value in the box and
 		/// on the graph.
 		/// </summary>
-		private void txtMaximum_TextChanged(object sender, EventArgs e)
+		private void txtMaximum_Leave(object sender, EventArgs e)
 		{
 			var number = ParseNumber(this.txtMaximum.Text);
 			if (number != null)
@@ -262,7 +262,7 @@ namespace CognitiveControls.TestHarness
 		/// <summary>
 		/// Bad input restores the last good step in the box and in MeasureStep.
 		/// </summary>
-		private void txtStep_TextChanged(object sender, EventArgs e)
+		private void txtStep_Leave(object sender, EventArgs e)
 		{
 			var number = ParseNumber(this.txtStep.Text);
 			if (number != null)
